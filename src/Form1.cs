@@ -854,6 +854,7 @@ namespace SimplePhoneBook
                     newNode.ImageKey = newNode.SelectedImageKey = "contact";
                     newNode.Text = DatabaseHelpers.GetContactName(frm.FirstName, frm.LastName, AppSettings);
                     newNode.ID = Convert.ToInt32(this.connection.LastInsertRowId);
+                    newNode.Name = "Contact_" + newNode.ID.ToString();
                     node.Nodes.Add(newNode);
 
                     using (SQLiteTransaction transaction = this.connection.BeginTransaction())
@@ -1704,6 +1705,7 @@ namespace SimplePhoneBook
 
                         contact.Text = DatabaseHelpers.GetContactName(fname, lname, AppSettings);
                         contact.ID = Convert.ToInt32(connection.LastInsertRowId);
+                        contact.Name = "Contact_" + contact.ID.ToString();
                         contact.Type = NodeType.Contact;
 
                         parent.Nodes.Add(contact);
@@ -1755,7 +1757,7 @@ namespace SimplePhoneBook
 
             if (frm.ShowDialog(this) == DialogResult.Retry)
             {
-                this.tvGroups.SelectedNode = tvGroups.Nodes.Find(frm.ContactID.ToString(), true)[0];
+                this.tvGroups.SelectedNode = tvGroups.Nodes.Find("Contact_" + frm.ContactID.ToString(), true)[0];
             }
 
             AppSettings.FindWindowSize = frm.Size;
