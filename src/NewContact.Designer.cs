@@ -103,8 +103,8 @@ namespace SimplePhoneBook
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.bAddField);
             this.panel1.Controls.Add(this.bRemoveField);
+            this.panel1.Controls.Add(this.bAddField);
             this.panel1.Controls.Add(this.bCancel);
             this.panel1.Controls.Add(this.bOK);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
