@@ -64,6 +64,8 @@ namespace SimplePhoneBook
                 db_file = Path.Combine(Application.StartupPath, "SimplePhoneBook.db");
             }
 
+            ParseArguments();
+
             if (db_file.StartsWith(@"\\"))
             {
                 db_file = @"\\"+db_file;
@@ -733,6 +735,19 @@ namespace SimplePhoneBook
             {
                 SPBTreeNode parent = this.tvGroups.SelectedNode as SPBTreeNode;
 
+                //Traverse up until we hit a group
+                SPBTreeNode node = parent;
+                if (node != null && node.Type != NodeType.Group)
+                {
+                    node = parent.Parent as SPBTreeNode;
+                }
+
+                //A contact detail sits under its contact: traverse up again
+                if (node != null && node.Type != NodeType.Group)
+                {
+                    node = node.Parent as SPBTreeNode;
+                }
+
                 NewGroup addGroup = new NewGroup();
                 addGroup.Switch_Language(current_language, res_man);
 
@@ -742,24 +757,14 @@ namespace SimplePhoneBook
                     addGroup.CanDisableRoot = false;
                     addGroup.ParentGroup = "(Primary)";
                 }
-                else if (parent.Type != NodeType.Group)
-                {
-                    addGroup.ParentGroup = parent.Parent.Text;
-                }
                 else
                 {
-                    addGroup.ParentGroup = parent.Text;
+                    addGroup.ParentGroup = node.Text;
                 }
                 
 
                 if (addGroup.ShowDialog(this) == DialogResult.OK)
                 {
-                    //Traverse up until we hit a group
-                    SPBTreeNode node = parent;
-                    if (node != null && node.Type != NodeType.Group)
-                    {
-                        node = parent.Parent as SPBTreeNode;
-                    }
 
                     //Add group to group list
                     TreeNodeCollection nodes;
@@ -1158,9 +1163,9 @@ namespace SimplePhoneBook
                 SPBTreeNode dragOnNode = (SPBTreeNode)tvGroups.GetNodeAt(pt);
 
                 SPBTreeNode dragNode = null;
-                if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode"))
+                if (e.Data.GetDataPresent("SimplePhoneBook.SPBTreeNode"))
                 {
-                    dragNode = e.Data.GetData("System.Windows.Forms.TreeNode") as SPBTreeNode;
+                    dragNode = e.Data.GetData("SimplePhoneBook.SPBTreeNode") as SPBTreeNode;
                 }
 
                 bool hasDrag = false;
@@ -1392,6 +1397,7 @@ namespace SimplePhoneBook
             try
             {
                 SettingsWindow frm = new SettingsWindow();
+                frm.Switch_Language(current_language, res_man);
 
                 bool old_sort = AppSettings.SortByFirstName;
 

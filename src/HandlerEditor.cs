@@ -106,8 +106,6 @@ namespace SimplePhoneBook
             } else {
                 tbExample.Text = tbCommand.Text + tbParameters.Text + "<fieldvalue>";
             }
-            // Selecting a row also fires this via the text boxes, so changed becomes true even
-            // without user edits.
             changed = true;
         }
 
@@ -128,6 +126,8 @@ namespace SimplePhoneBook
                 // Spaced is the default, matching the Handler constructor.
                 cbSpaced.Checked = true;
             }
+            // Filling the inputs fired UpdateExample; nothing was edited yet.
+            changed = false;
         }
 
         private void bAdd_Click(object sender, EventArgs e)
@@ -138,9 +138,7 @@ namespace SimplePhoneBook
             {
                 if (System.Windows.Forms.MessageBox.Show("There is already a handler for "+tbFieldName.Text+". Do you want to update that one instead?", "Handler exists", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    // Update edits the selected row, not necessarily the row with this field name;
-                    // with nothing selected it does nothing.
-                    bUpdate_Click(bUpdate, e);
+                    UpdateItem(lvHandlers.Items[tbFieldName.Text]);
                     return;
                 }
             }
@@ -171,12 +169,17 @@ namespace SimplePhoneBook
         {
             if (lvHandlers.SelectedItems.Count > 0)
             {
-                lvHandlers.SelectedItems[0].Text = tbFieldName.Text;
-                lvHandlers.SelectedItems[0].SubItems[1].Text = tbCommand.Text;
-                lvHandlers.SelectedItems[0].SubItems[2].Text = tbParameters.Text;
-                lvHandlers.SelectedItems[0].SubItems[3].Text = (cbSpaced.Checked).ToString();
-                changed = false;
+                UpdateItem(lvHandlers.SelectedItems[0]);
             }
+        }
+
+        private void UpdateItem(ListViewItem item)
+        {
+            item.Text = tbFieldName.Text;
+            item.SubItems[1].Text = tbCommand.Text;
+            item.SubItems[2].Text = tbParameters.Text;
+            item.SubItems[3].Text = (cbSpaced.Checked).ToString();
+            changed = false;
         }
 
         private void tbFieldName_TextChanged(object sender, EventArgs e)

@@ -84,9 +84,10 @@ namespace SimplePhoneBook.Tests
         }
 
         /// <summary>
-        /// Runs act on the next modal window that opens after this call, then returns at once.
+        /// Runs act on the next window that opens after this call; returns at once with the timer
+        /// that watches for it.
         /// </summary>
-        internal static void OnDialog(Action<Form> act)
+        internal static Timer OnDialog(Action<Form> act)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             Timer timer = new Timer();
@@ -102,14 +103,15 @@ namespace SimplePhoneBook.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>
         /// Answers the next message box or picker by the text of one of its buttons.
         /// </summary>
-        internal static void Answer(string button)
+        internal static Timer Answer(string button)
         {
-            OnDialog(box => Controls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
+            return OnDialog(box => Controls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
         }
 
         internal static IEnumerable<Control> Controls(Control parent)
@@ -150,6 +152,14 @@ namespace SimplePhoneBook.Tests
         {
             Tree(form).SelectedNode = Node(form, text);
             Application.DoEvents();
+        }
+
+        internal static void Exec(Form1 form, string sql)
+        {
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, Get<SQLiteConnection>(form, "connection")))
+            {
+                cmd.ExecuteNonQuery();
+            }
         }
 
         /// <summary>
