@@ -611,7 +611,7 @@ namespace SimplePhoneBook
                 }
                 else
                 {
-                    p.FileName = h.Executable + field.FieldValue + h.Parameters;
+                    p.FileName = h.Executable + h.Parameters + field.FieldValue;
                 }
                 
                 System.Diagnostics.Process.Start(p); 
@@ -810,7 +810,7 @@ namespace SimplePhoneBook
 
         private void tvGroups_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            if ((e.Node as SPBTreeNode).Type == NodeType.Contact)
+            if ((e.Node as SPBTreeNode).Type != NodeType.Group)
             {
                 e.CancelEdit = true;
             }

@@ -114,6 +114,18 @@ namespace SimplePhoneBook.Tests
             return OnDialog(box => Controls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
         }
 
+        /// <summary>
+        /// Names a file in the next open or save dialog and presses its button.
+        /// </summary>
+        internal static Timer ChooseFile(string path, string button)
+        {
+            return OnDialog(dialog =>
+            {
+                Controls(dialog).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                Controls(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
+            });
+        }
+
         internal static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)
