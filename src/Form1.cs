@@ -403,10 +403,11 @@ namespace SimplePhoneBook
 
         private void CloseDatabase()
         {
+            // Clearing the tree changes the selection, whose handler still reads the database.
+            tvGroups.Nodes.Clear();
+
             connection.Close();
             connection.Dispose();
-
-            tvGroups.Nodes.Clear();
         }
 
         private void ParseArguments()

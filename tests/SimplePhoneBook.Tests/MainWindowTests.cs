@@ -291,6 +291,11 @@ namespace SimplePhoneBook.Tests
         public void ExitClosesThePhoneBookAndTheWindow()
         {
             Form1 form = Start();
+            Exec(form, "insert into groups (name, parent) values ('Family', 0)");
+            Stop(form);
+            form = Start(false);
+            // Clearing the tree selects the next group while the window closes.
+            Select(form, "My Contacts");
             Click(form, "exitApplicationToolStripMenuItem");
             Application.DoEvents();
 
