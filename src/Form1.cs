@@ -766,7 +766,6 @@ namespace SimplePhoneBook
 
                 if (addGroup.ShowDialog(this) == DialogResult.OK)
                 {
-
                     //Add group to group list
                     TreeNodeCollection nodes;
                     if (addGroup.IsRootGroup)

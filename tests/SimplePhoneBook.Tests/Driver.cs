@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Windows.Forms;
 using SimplePhoneBook;
 
@@ -53,6 +55,25 @@ namespace SimplePhoneBook.Tests
             Get<SQLiteConnection>(form, "connection").Close();
             form.Dispose();
             return File.Exists(ErrorLog) ? File.ReadAllText(ErrorLog) : string.Empty;
+        }
+
+        /// <summary>
+        /// Gives each key's own name as its text, so a test sees which key a text came from.
+        /// </summary>
+        private class KeyNames : ResourceManager
+        {
+            public override string GetString(string name, CultureInfo culture)
+            {
+                return name;
+            }
+        }
+
+        /// <summary>
+        /// Points Form1's language resources at KeyNames.
+        /// </summary>
+        internal static void UseKeyNames(Form1 form)
+        {
+            typeof(Form1).GetField("res_man", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new KeyNames());
         }
 
         internal static T Get<T>(object owner, string name)

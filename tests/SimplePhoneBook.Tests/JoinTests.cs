@@ -2,10 +2,8 @@ using System;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Resources;
 
 using System.Windows.Forms;
 using Xunit;
@@ -18,17 +16,6 @@ namespace SimplePhoneBook.Tests
     /// </summary>
     public class JoinTests
     {
-        /// <summary>
-        /// Gives each key's own name as its text.
-        /// </summary>
-        private class KeyNames : ResourceManager
-        {
-            public override string GetString(string name, CultureInfo culture)
-            {
-                return name;
-            }
-        }
-
         [Fact]
         public void PhoneBookNamedOnTheCommandLineIsOpened()
         {
@@ -75,7 +62,7 @@ namespace SimplePhoneBook.Tests
         public void SettingsDialogTakesItsTextsFromTheLanguage()
         {
             Form1 form = Start();
-            typeof(Form1).GetField("res_man", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, new KeyNames());
+            UseKeyNames(form);
             string title = null;
             OnDialog(dialog =>
             {

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Resources;
 using System.Windows.Forms;
 using Xunit;
 using static SimplePhoneBook.Tests.Driver;
@@ -245,17 +243,6 @@ namespace SimplePhoneBook.Tests
             Assert.Equal("", Stop(form));
         }
 
-        /// <summary>
-        /// Gives each key's own name as its text.
-        /// </summary>
-        private class KeyNames : ResourceManager
-        {
-            public override string GetString(string name, CultureInfo culture)
-            {
-                return name;
-            }
-        }
-
         [Fact]
         public void WindowChoicesComeBackAfterARestart()
         {
@@ -267,7 +254,7 @@ namespace SimplePhoneBook.Tests
             Node(form, "My Contacts").Expand();
 
             // A language as DoLanguageStartup lists it from Languages.txt.
-            typeof(Form1).GetField("res_man", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, new KeyNames());
+            UseKeyNames(form);
             ToolStripMenuItem language = new ToolStripMenuItem("Deutsch");
             language.Tag = "de-de";
             Get<ToolStripMenuItem>(form, "languageToolStripMenuItem").DropDownItems.Add(language);
