@@ -73,6 +73,11 @@ namespace SimplePhoneBook
             
             LoadDatabase(db_file);
 
+            if (tvGroups.Nodes.Count > 0)
+            {
+                tvGroups.SelectedNode = tvGroups.Nodes[0];
+            }
+
             tvGroups.NodeMouseClick += new TreeNodeMouseClickEventHandler(tvGroups_NodeMouseClick);
             tvGroups.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(tvGroups_NodeMouseDoubleClick);
         }
@@ -198,7 +203,21 @@ namespace SimplePhoneBook
                         AppSettings = (SPBSettings)deserializer.Deserialize(read);
                         read.Close();
                     }
+                }
 
+                if (AppSettings.DefaultFields.Count == 0)
+                {
+                    AppSettings.DefaultFields.AddRange(new string[]{
+                        "email",
+                        "home phone",
+                        "mobile phone",
+                        "website",
+                        "birthday"
+                        });
+                }
+
+                if (File.Exists(settings_file))
+                {
                     TopMost = AppSettings.TopMost;
                     keepOnTopToolStripMenuItem.Checked = TopMost;
 
@@ -213,17 +232,6 @@ namespace SimplePhoneBook
                     splitContainer1.SplitterDistance = AppSettings.TreeWidth;
                     this.Size = AppSettings.MainWindowSize;
                     this.Location = AppSettings.MainWindowLocation;
-
-                    if (AppSettings.DefaultFields.Count == 0)
-                    {
-                        AppSettings.DefaultFields.AddRange(new string[]{
-                            "email",
-                            "home phone",
-                            "mobile phone",
-                            "website",
-                            "birthday"
-                            });
-                    }
 
                     foreach (ToolStripMenuItem item in languageToolStripMenuItem.DropDown.Items)
                     {
@@ -856,7 +864,7 @@ namespace SimplePhoneBook
 
                     SPBTreeNode newNode = new SPBTreeNode();
                     newNode.Type = NodeType.Contact;
-                    newNode.ImageKey = newNode.SelectedImageKey = "contact";
+                    newNode.ImageKey = newNode.SelectedImageKey = frm.Starred ? "favorite" : "contact";
                     newNode.Text = DatabaseHelpers.GetContactName(frm.FirstName, frm.LastName, AppSettings);
                     newNode.ID = Convert.ToInt32(this.connection.LastInsertRowId);
                     newNode.Name = "Contact_" + newNode.ID.ToString();
@@ -899,7 +907,11 @@ namespace SimplePhoneBook
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     SPBTreeNode node = this.tvGroups.SelectedNode as SPBTreeNode;
-                    SPBTreeNode parent = this.tvGroups.SelectedNode.Parent as SPBTreeNode;
+                    if (node.Type == NodeType.ContactDetail)
+                    {
+                        node = node.Parent as SPBTreeNode;
+                    }
+                    SPBTreeNode parent = node.Parent as SPBTreeNode;
                     this.tvGroups.SelectedNode = parent;
 
                     DeleteContact(node.ID);
@@ -917,6 +929,10 @@ namespace SimplePhoneBook
             try
             {
                 SPBTreeNode node = this.tvGroups.SelectedNode as SPBTreeNode;
+                if (node.Type == NodeType.ContactDetail)
+                {
+                    node = node.Parent as SPBTreeNode;
+                }
                 NewContact frm = new NewContact();
                 frm.Switch_Language(current_language, res_man);
                 frm.Size = AppSettings.EditWindowSize;
@@ -953,6 +969,7 @@ namespace SimplePhoneBook
                         this.tbFirstName.Text = frm.FirstName;
                         this.tbLastName.Text = frm.LastName;
                         //Update tree node
+                        node.Text = DatabaseHelpers.GetContactName(frm.FirstName, frm.LastName, AppSettings);
                         if (frm.Starred == true)
                         {
                             node.ImageKey = node.SelectedImageKey = "favorite";

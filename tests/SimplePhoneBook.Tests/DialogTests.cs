@@ -66,10 +66,8 @@ namespace SimplePhoneBook.Tests
         [Fact]
         public void NewContactSavesNamesStarAndFilledFields()
         {
-            // The default fields are in settings.xml from the second start on.
-            Stop(Start());
-            Form1 form = Start(false);
-            Select(form, "My Contacts");
+            // On the first start, with the first group selected as the window opens.
+            Form1 form = Start();
             OnDialog(dialog =>
             {
                 Panel fields = Get<Panel>(dialog, "pFields");
@@ -91,6 +89,7 @@ namespace SimplePhoneBook.Tests
             Assert.Equal(new[] { "2|1|Lovelace|Ada|1" }, Rows(form, "select * from contacts where id = 2"));
             Assert.Equal(new[] { "email|ada@example.org", "pager|42" }, Rows(form, "select fieldname, fieldvalue from contact_details where parent = 2 order by fieldname"));
             Assert.Equal("Contact_2", Node(form, "Lovelace, Ada").Name);
+            Assert.Equal("favorite", Node(form, "Lovelace, Ada").ImageKey);
             Assert.Equal("", Stop(form));
         }
 
@@ -117,6 +116,7 @@ namespace SimplePhoneBook.Tests
 
             Assert.Equal(new[] { "Support|Help" }, Rows(form, "select lastname, firstname from contacts where id = 1"));
             Assert.Equal(new[] { "phone|555" }, Rows(form, "select fieldname, fieldvalue from contact_details where parent = 1"));
+            Assert.Equal("Support, Help", Tree(form).SelectedNode.Text);
             Assert.Equal("", Stop(form));
         }
 

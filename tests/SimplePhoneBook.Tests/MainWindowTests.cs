@@ -141,6 +141,36 @@ namespace SimplePhoneBook.Tests
         }
 
         [Fact]
+        public void EditAndDeleteOnADetailLineActOnItsContact()
+        {
+            Form1 form = Start();
+            Exec(form, "update contacts set starred = 1");
+            Stop(form);
+            File.WriteAllText(SettingsFile, File.ReadAllText(SettingsFile).Replace("<HideDetailsPanel>false", "<HideDetailsPanel>true"));
+            form = Start(false);
+
+            Select(form, "email: support@lantavia-software.example");
+            bool starred = false;
+            OnDialog(dialog =>
+            {
+                starred = Get<CheckBox>(dialog, "cbStarred").Checked;
+                Type(dialog, "tbFirstName", "Help");
+                Click(dialog, "bOK");
+            });
+            Click(form, "editContactToolStripMenuItem");
+            Assert.True(starred);
+            Assert.Equal(new[] { "Help|1" }, Rows(form, "select firstname, starred from contacts"));
+            Assert.Equal("favorite", Node(form, "Support, Help").ImageKey);
+
+            Select(form, "email: support@lantavia-software.example");
+            Answer("Yes");
+            Click(form, "deleteContactToolStripMenuItem");
+            Assert.Empty(Rows(form, "select id from contacts"));
+            Assert.Empty(Node(form, "My Contacts").Nodes);
+            Assert.Equal("", Stop(form));
+        }
+
+        [Fact]
         public void CopyDetailsPutsNameAndFieldsOnTheClipboard()
         {
             Form1 form = Start();
@@ -235,11 +265,11 @@ namespace SimplePhoneBook.Tests
             string[] offered = null;
             OnDialog(dialog =>
             {
-                offered = Get<Panel>(dialog, "pFields").Controls.Cast<EditField>().Select(f => f.FieldName).ToArray();
+                offered = Get<Panel>(dialog, "pFields").Controls.Cast<EditField>().Reverse().Select(f => f.FieldName).ToArray();
                 Click(dialog, "bCancel");
             });
             Click(form, "newContactToolStripMenuItem");
-            Assert.Equal(new[] { "pager" }, offered);
+            Assert.Equal(new[] { "email", "home phone", "mobile phone", "website", "birthday", "pager" }, offered);
             Assert.Equal("", Stop(form));
         }
 
