@@ -185,6 +185,9 @@ namespace SimplePhoneBook {
                             breadcrumbs.Insert(0, reader["name"].ToString());
                             parent = Convert.ToInt32(reader["parent"]);
                         }
+                    } else {
+                        // A group that is gone ends the walk as the root would.
+                        parent = 0;
                     }
                 }
             }

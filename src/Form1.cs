@@ -834,7 +834,8 @@ namespace SimplePhoneBook
 
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
-                    SPBTreeNode parent = this.tvGroups.SelectedNode as SPBTreeNode;
+                    //With nothing selected the contact goes to the first group
+                    SPBTreeNode parent = (this.tvGroups.SelectedNode ?? this.tvGroups.Nodes[0]) as SPBTreeNode;
 
                     //Traverse up until we hit a group
                     SPBTreeNode node = parent;
@@ -976,7 +977,7 @@ namespace SimplePhoneBook
                         }
                         else
                         {
-                            node.ImageKey = "contact";
+                            node.ImageKey = node.SelectedImageKey = "contact";
                         }
                         
                         //Delete all field records for this contact
@@ -1062,6 +1063,12 @@ namespace SimplePhoneBook
             {
                 DeleteGroup((this.tvGroups.SelectedNode as SPBTreeNode).ID);
                 this.tvGroups.SelectedNode.Remove();
+
+                //No node may be selected after the removal
+                if (this.tvGroups.SelectedNode == null)
+                {
+                    HideGroupListing();
+                }
             }
         }
 
@@ -1780,7 +1787,12 @@ namespace SimplePhoneBook
 
             if (frm.ShowDialog(this) == DialogResult.Retry)
             {
-                this.tvGroups.SelectedNode = tvGroups.Nodes.Find("Contact_" + frm.ContactID.ToString(), true)[0];
+                //A contact whose group is gone has no node
+                TreeNode[] found = tvGroups.Nodes.Find("Contact_" + frm.ContactID.ToString(), true);
+                if (found.Length > 0)
+                {
+                    this.tvGroups.SelectedNode = found[0];
+                }
             }
 
             AppSettings.FindWindowSize = frm.Size;

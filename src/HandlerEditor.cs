@@ -175,7 +175,7 @@ namespace SimplePhoneBook
 
         private void UpdateItem(ListViewItem item)
         {
-            item.Text = tbFieldName.Text;
+            item.Name = item.Text = tbFieldName.Text;
             item.SubItems[1].Text = tbCommand.Text;
             item.SubItems[2].Text = tbParameters.Text;
             item.SubItems[3].Text = (cbSpaced.Checked).ToString();

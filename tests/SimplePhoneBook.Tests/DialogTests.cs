@@ -156,6 +156,18 @@ namespace SimplePhoneBook.Tests
             });
             Click(form, "findAContactToolStripMenuItem");
             Assert.Equal("Hopper, Grace", Tree(form).SelectedNode.Text);
+
+            // A contact whose group is gone is listed, and going to it keeps the selection.
+            Exec(form, "insert into contacts (parent, lastname, firstname) values (42, 'Babbage', 'Charles')");
+            OnDialog(dialog =>
+            {
+                Type(dialog, "tbSearch", "Bab");
+                Assert.Equal("", Get<ListView>(dialog, "lvResults").Items[0].SubItems[1].Text);
+                Get<ListView>(dialog, "lvResults").Items[0].Selected = true;
+                Click(dialog, "bGo");
+            });
+            Click(form, "findAContactToolStripMenuItem");
+            Assert.Equal("Hopper, Grace", Tree(form).SelectedNode.Text);
             Assert.Equal("", Stop(form));
         }
 

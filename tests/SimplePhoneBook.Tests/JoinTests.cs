@@ -165,6 +165,14 @@ namespace SimplePhoneBook.Tests
             OnDialog(dialog =>
             {
                 Get<ListView>(dialog, "lvHandlers").Items["website"].Selected = true;
+                Type(dialog, "tbFieldName", "homepage");
+                Click(dialog, "bUpdate");
+                Click(dialog, "bNew");
+                Type(dialog, "tbFieldName", "homepage");
+                Type(dialog, "tbCommand", "xdg-open");
+                Answer("Yes");
+                Click(dialog, "bAdd");
+                Get<ListView>(dialog, "lvHandlers").Items["homepage"].Selected = true;
                 Click(dialog, "bNew");
                 Type(dialog, "tbFieldName", "email");
                 Type(dialog, "tbCommand", "xdg-email");
@@ -178,7 +186,7 @@ namespace SimplePhoneBook.Tests
             });
             Click(form, "handlerEditorToolStripMenuItem");
 
-            Assert.Equal(new[] { "email|xdg-email||1", "website|||0" }, Rows(form, "select fieldname, executable, parameters, isSpaced from handlers order by fieldname"));
+            Assert.Equal(new[] { "email|xdg-email||1", "homepage|xdg-open||1" }, Rows(form, "select fieldname, executable, parameters, isSpaced from handlers order by fieldname"));
             Assert.Equal("", Stop(form));
         }
     }

@@ -91,7 +91,7 @@ namespace SimplePhoneBook.Tests
         public void DeletedGroupTakesItsSubgroupsContactsAndDetailsAfterConfirmation()
         {
             Form1 form = Start();
-            Exec(form, "insert into groups (name, parent) values ('Work', 1), ('Team', 2)");
+            Exec(form, "insert into groups (name, parent) values ('Work', 1), ('Team', 2), ('Family', 0)");
             Exec(form, "insert into contacts (parent, lastname, firstname) values (3, 'Hopper', 'Grace')");
             Exec(form, "insert into contact_details (parent, fieldname, fieldvalue) values (2, 'phone', '555')");
             Stop(form);
@@ -100,14 +100,29 @@ namespace SimplePhoneBook.Tests
 
             Answer("No");
             Click(form, "deleteGroupToolStripMenuItem");
-            Assert.Equal(3, Rows(form, "select id from groups").Count);
+            Assert.Equal(4, Rows(form, "select id from groups").Count);
 
             Answer("Yes");
             Click(form, "deleteGroupToolStripMenuItem");
-            Assert.Equal(new[] { "My Contacts" }, Rows(form, "select name from groups"));
+            Assert.Equal(new[] { "My Contacts", "Family" }, Rows(form, "select name from groups"));
             Assert.Equal(new[] { "Support" }, Rows(form, "select lastname from contacts"));
             Assert.Equal(new[] { "email" }, Rows(form, "select fieldname from contact_details"));
             Assert.DoesNotContain("Work", Nodes(Tree(form).Nodes).Select(n => n.Text));
+
+            // After the last primary group nothing is selected: Delete is off and a new contact
+            // goes to the first group.
+            Select(form, "Family");
+            Answer("Yes");
+            Click(form, "deleteGroupToolStripMenuItem");
+            Assert.Null(Tree(form).SelectedNode);
+            Assert.False(Get<ToolStripMenuItem>(form, "deleteGroupToolStripMenuItem").Enabled);
+            OnDialog(dialog =>
+            {
+                Type(dialog, "tbFirstName", "Ada");
+                Click(dialog, "bOK");
+            });
+            Click(form, "newContactToolStripMenuItem");
+            Assert.Equal(new[] { "1" }, Rows(form, "select parent from contacts where firstname = 'Ada'"));
             Assert.Equal("", Stop(form));
         }
 

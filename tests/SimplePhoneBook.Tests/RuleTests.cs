@@ -88,6 +88,12 @@ namespace SimplePhoneBook.Tests
             Assert.Equal("My Contacts / Work / Team", DatabaseHelpers.GetBreadCrumbs(2, connection));
             Assert.Equal("My Contacts", DatabaseHelpers.GetBreadCrumbs(1, connection));
             Assert.Equal("", DatabaseHelpers.GetBreadCrumbs(99, connection));
+
+            // A contact whose group is gone ends the walk there.
+            Exec("insert into contacts (parent, lastname, firstname) values (42, 'Babbage', 'Charles')");
+            System.Threading.Tasks.Task<string> orphan = System.Threading.Tasks.Task.Run(() => DatabaseHelpers.GetBreadCrumbs(3, connection));
+            Assert.True(orphan.Wait(5000));
+            Assert.Equal("", orphan.Result);
         }
 
         [Fact]
