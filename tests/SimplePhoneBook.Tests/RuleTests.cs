@@ -91,9 +91,11 @@ namespace SimplePhoneBook.Tests
 
             // A contact whose group is gone ends the walk there.
             Exec("insert into contacts (parent, lastname, firstname) values (42, 'Babbage', 'Charles')");
-            System.Threading.Tasks.Task<string> orphan = System.Threading.Tasks.Task.Run(() => DatabaseHelpers.GetBreadCrumbs(3, connection));
-            Assert.True(orphan.Wait(5000));
-            Assert.Equal("", orphan.Result);
+            string crumbs = null;
+            System.Threading.Thread walk = new System.Threading.Thread(() => crumbs = DatabaseHelpers.GetBreadCrumbs(3, connection)) { IsBackground = true };
+            walk.Start();
+            Assert.True(walk.Join(5000));
+            Assert.Equal("", crumbs);
         }
 
         [Fact]
