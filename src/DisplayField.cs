@@ -10,7 +10,7 @@ namespace SimplePhoneBook {
         /// <summary>
         /// Backs FieldToolTipText. The tooltip is attached to the label only, not to the value box.
         /// </summary>
-        string fieldttt;
+        string tooltip_text;
 
         public DisplayField() {
             InitializeComponent();
@@ -62,10 +62,10 @@ namespace SimplePhoneBook {
         /// Gets/sets the field tooltip
         /// </summary>
         public string FieldToolTipText {
-            get { return fieldttt; }
+            get { return tooltip_text; }
             set {
-                fieldttt = value;
-                toolTip1.SetToolTip(lFieldName, fieldttt);
+                tooltip_text = value;
+                toolTip1.SetToolTip(lFieldName, tooltip_text);
             }
         }
 
