@@ -133,7 +133,7 @@ namespace SimplePhoneBook {
                     hnd.Parameters = reader["parameters"].ToString();
                     // Any positive isSpaced value counts as true, and zero or a negative value
                     // counts as false.
-                    hnd.isSpaced = Convert.ToInt32(reader["isSpaced"]) > 0 ? true : false;
+                    hnd.isSpaced = Convert.ToInt32(reader["isSpaced"]) > 0;
                 }
             }
 
@@ -160,7 +160,7 @@ namespace SimplePhoneBook {
         }
 
         /// <summary>
-        /// Gets group path for breadcrumbs majority
+        /// Gets the group path of a contact for breadcrumbs
         /// </summary>
         public static string GetBreadCrumbs(int id, SQLiteConnection connection) {
             // The id is a contact id. The walk starts at the contact's group and climbs to the

@@ -91,8 +91,6 @@ namespace SimplePhoneBook
             {
                 using (StreamReader read = new StreamReader(lang_file))
                 {
-                    String line = string.Empty;
-
                     while (read.Peek() > 0)
                     {
                         string[] parts = read.ReadLine().Split(new char[] { '\t' });
