@@ -409,7 +409,9 @@ namespace SimplePhoneBook
 
         private void CloseDatabase()
         {
-            // Clearing the tree changes the selection, whose handler still reads the database.
+            // Clearing the tree changes the selection, whose handler still reads the database,
+            // and collapses the selected group, which must not be saved as collapsed.
+            this.tvGroups.AfterCollapse -= new TreeViewEventHandler(this.tvGroups_AfterExpand);
             tvGroups.Nodes.Clear();
 
             connection.Close();

@@ -326,14 +326,18 @@ namespace SimplePhoneBook.Tests
             Exec(form, "insert into groups (name, parent) values ('Family', 0)");
             Stop(form);
             form = Start(false);
-            // Clearing the tree selects the next group while the window closes.
+            // Clearing the tree selects the next group and collapses the selected one while the window closes.
             Select(form, "My Contacts");
+            Node(form, "My Contacts").Expand();
             Click(form, "exitApplicationToolStripMenuItem");
             Application.DoEvents();
 
             Assert.Throws<ObjectDisposedException>(() => Rows(form, "select * from groups"));
             Assert.False(form.Visible);
             Assert.False(File.Exists(ErrorLog));
+            form = Start(false);
+            Assert.True(Node(form, "My Contacts").IsExpanded);
+            Assert.Equal("", Stop(form));
         }
     }
 }
